@@ -20,7 +20,7 @@ namespace FuelArrayBless {
 				LocalUser localUser = LocalUserManager.GetFirstLocalUser();
 				string name = "";
 				foreach (NetworkUser i in NetworkUser.readOnlyInstancesList) {
-					if ((object)i.localUser == (object)localUser) {
+					if (i.localUser == localUser) {
 						name = i.GetNetworkPlayerName().GetResolvedName();
 						break;
 					}
