@@ -19,9 +19,9 @@ namespace FuelArrayBless {
 
 				LocalUser localUser = LocalUserManager.GetFirstLocalUser();
 				string name = "";
-				foreach (NetworkUser i in NetworkUser.readOnlyInstancesList) {
-					if (i.localUser == localUser) {
-						name = i.GetNetworkPlayerName().GetResolvedName();
+				foreach (NetworkUser networkUser in NetworkUser.readOnlyInstancesList) {
+					if (networkUser.localUser == localUser) {
+						name = networkUser.GetNetworkPlayerName().GetResolvedName();
 						break;
 					}
 				}
